@@ -60,7 +60,7 @@ namespace SIMSLookupSpeedTest
                       // without throwing.
                       _LoginIN = true;
                   }
-                  else _Return = "ISIG=0";
+                  else { _Return = "ISIG=0"; return; }
               }
               _Return = "";
           }

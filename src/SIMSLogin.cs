@@ -29,13 +29,13 @@ namespace SIMSLookupSpeedTest
               Cache.ConnectINIDirectoryLocation = Directory.GetCurrentDirectory();
               Cache.InitializeDatabaseInfo();
               Database.CreateDatabase();
-              using (Login SIMSLogin = new Login())
+              using (Login login = new Login())
               {
                   // The security mode is set before the signature lookup that follows.
                   Cache.SecurityMode = SecurityModeEnum.Organization;
                   try
                   {
-                      _ISIG = SIMSLogin.GetDatabaseSignature(User, Password, "ATW", true);
+                      _ISIG = login.GetDatabaseSignature(User, Password, "ATW", true);
                   }
                   catch (Exception ex)
                   {
@@ -48,8 +48,8 @@ namespace SIMSLookupSpeedTest
                   if (_ISIG > 0)
                   {
                       Cache.ThirdPartyLogin = true;
-                      SIMSLogin.Init(_ISIG, User, Password);
-                      SystemUser currentuser = SIMSLogin.ConnectedUser;
+                      login.Init(_ISIG, User, Password);
+                      SystemUser currentuser = login.ConnectedUser;
                       Cache.CurrentUser = currentuser;
                       Cache.CurrentDatabase.SetCacheUser(currentuser.Login, Encrypt64.EncryptPassword(currentuser.Password), true);
                       Cache.CurrentUser = currentuser;
